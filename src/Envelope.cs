@@ -423,7 +423,7 @@ namespace DalvaVel {
 						beziersF[previousLineIndex].iValue = 0;
 					}
 					previousLineIndex = lineIndex;
-					return (-beziersF[lineIndex].GetYAtX(percent, AmplifierSideMinusf) * 0.002) + 1;
+					return (-beziersF[lineIndex].GetYAtX(percent, (float)AmplifierSideMinusf) * 0.002) + 1;
 				}
 				// Wraps around the segments, so a percent outside every segment's X range loops
 				// forever; callers must keep percent within 0..1.

@@ -232,17 +232,9 @@ namespace DalvaVel {
 			panEnvelope.Enabled = true;
 
 			if (o.FileName != "" && result == DialogResult.OK) {
-				if (changed) {
-					DialogResult result2 = MessageBox.Show("Save changes to " + (filename != "" ? filename : "untitled") + "?", "DalvaVel", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
-					if (result2 == DialogResult.Yes) {
-						SaveAndExport();
-						// successsave is false when the user cancelled the save, and then the load
-						// is abandoned so the unsaved work is kept.
-						if (successsave == false)   // Don't load file if Save has been cancelled
-							return;
-					} else if (result2 == DialogResult.Cancel)
-						return;
-				}
+				// Yes saves first and goes on only if that save went through; Cancel stays.
+				if (!AskSaveChanges())
+					return;
 
 				// The old rendered audio is cleared before loading so stale samples are not drawn
 				// over the new project.
@@ -695,23 +687,7 @@ namespace DalvaVel {
 
 				// The undo history is rebuilt so each channel's only step is the loaded state. An
 				// undo cannot go back to the previous project.
-				undolist = new List<List<Channel>>();
-				undostep = new List<int>();
-				for (int i = 0; i < chan.Count; i++) {
-					undolist.Add(new List<Channel>());
-					undolist[i].Add(new Channel());
-					undolist[i][0].CopyChannel(chan[i], true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true);
-					undostep.Add(0);
-				}
-				effectUndolist = new List<List<byte[]>>();
-				var datalist = new List<byte[]>();
-				// The first byte of each effect-undo snapshot is the apply-to-all flag, followed
-				// by the save data of each effect.
-				datalist.Add(new byte[] { (byte) (chkApplyEffectsToAllChannels.Checked ? 1 : 0) });
-				for (int i = 0; i < EffectsList.Count; i++)
-					datalist.Add(EffectsList[i].GetSaveData());
-				effectUndolist.Add(datalist);
-				effectUndostep = 0;
+				ResetUndoHistory();
 				changed = false;
 			} catch (FileNotFoundException ex) {
 				MessageBox.Show("No file!!\n\n" + ex.ToString(), "DalvaVel");
@@ -728,13 +704,15 @@ namespace DalvaVel {
 
 			// Get the filename if file is opened
 			try {
-				// The name and title are updated even when the file was rejected or failed to
-				// load.
-				filename = SafeFileName;
-				filePath = FileName;
+				// The name and title are updated only when channel data was read, so a rejected
+				// file neither renames the project nor becomes its save path.
+				if (restoreNoDriftActionForFile) {
+					filename = SafeFileName;
+					filePath = FileName;
 
-				// Update window title
-				this.Text = filename + " - DalvaVel";
+					// Update window title
+					this.Text = filename + " - DalvaVel";
+				}
 				UpdateForm();
 			} catch (Exception ex) {
 				MessageBox.Show("File corrupt or not LCH", "DalvaVel");

@@ -13,6 +13,9 @@ namespace DalvaVel
 	{
 		void btnReset_Click(object sender, EventArgs e)
 		{
+			// Unsaved changes are offered for saving first; Cancel keeps the project.
+			if (!AskSaveChanges())
+				return;
 			// Project state is reset first. Then the form is refreshed and channel 1 is selected.
 			if (MessageBox.Show("Everything will be reset. Continue?","DalvaVel",MessageBoxButtons.YesNo) == DialogResult.Yes) {
 			Reset();

@@ -486,14 +486,14 @@ namespace DalvaVel
 			List<byte> b = new List<byte>();
 
 			// header
-			b.Add(Convert.ToByte(0x4C));
+			b.Add(Convert.ToByte(0x44));
 			b.Add(Convert.ToByte(0x61));
-			b.Add(Convert.ToByte(0x62));
-			b.Add(Convert.ToByte(0x43));
-			b.Add(Convert.ToByte(0x68));
-			b.Add(Convert.ToByte(0x69));
-			b.Add(Convert.ToByte(0x72));
-			b.Add(Convert.ToByte(0x70));
+			b.Add(Convert.ToByte(0x6C));
+			b.Add(Convert.ToByte(0x76));
+			b.Add(Convert.ToByte(0x61));
+			b.Add(Convert.ToByte(0x56));
+			b.Add(Convert.ToByte(0x65));
+			b.Add(Convert.ToByte(0x6C));
 			b.Add(Convert.ToByte(0x31));
 			b.Add(Convert.ToByte(0x30));
 			b.Add(Convert.ToByte(0x34));
@@ -581,7 +581,7 @@ namespace DalvaVel
 				// Main volume envelope
 				b.Add((byte)(0 | (chans[i].volumeEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].volumeEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].volumeEnvelope.points)
+				foreach (Point p in chans[i].volumeEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -591,7 +591,7 @@ namespace DalvaVel
 				b.Add((byte)(0 | (chans[i].pitchEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].pitchEnvelope.linkedFirstLastPoint ? 2 : 0)));
 
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].pitchEnvelope.points)
+				foreach (Point p in chans[i].pitchEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -601,7 +601,7 @@ namespace DalvaVel
 
 				b.Add((byte)(0 | (chans[i].waveEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].waveEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].waveEnvelope.points)
+				foreach (Point p in chans[i].waveEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -611,7 +611,7 @@ namespace DalvaVel
 
 				b.Add((byte)(0 | (chans[i].pitchWaveEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].pitchWaveEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].pitchWaveEnvelope.points)
+				foreach (Point p in chans[i].pitchWaveEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -620,7 +620,7 @@ namespace DalvaVel
 				// Volume mod wave envelope
 				b.Add((byte)(0 | (chans[i].volumeWaveEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].volumeWaveEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].volumeWaveEnvelope.points)
+				foreach (Point p in chans[i].volumeWaveEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -630,7 +630,7 @@ namespace DalvaVel
 				// Pitchmod Amp envelope
 				b.Add((byte)(0 | (chans[i].freqAmpModEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].freqAmpModEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].freqAmpModEnvelope.points)
+				foreach (Point p in chans[i].freqAmpModEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -639,7 +639,7 @@ namespace DalvaVel
 				// Pitchmod Freq envelope
 				b.Add((byte)(0 | (chans[i].freqFreqModEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].freqFreqModEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].freqFreqModEnvelope.points)
+				foreach (Point p in chans[i].freqFreqModEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -648,7 +648,7 @@ namespace DalvaVel
 				// Volumemod Amp envelope
 				b.Add((byte)(0 | (chans[i].volumeAmpModEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].volumeAmpModEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].volumeAmpModEnvelope.points)
+				foreach (Point p in chans[i].volumeAmpModEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
@@ -657,7 +657,7 @@ namespace DalvaVel
 				// Volumemod Freq envelope
 				b.Add((byte)(0 | (chans[i].volumeFreqModEnvelope.lineType == Envelope.EnvType.Bezier ? 1 : 0) | (chans[i].volumeFreqModEnvelope.linkedFirstLastPoint ? 2 : 0)));
 				// X16 Time, Y16 amp, x16 w, y16 h
-				foreach (Envelope.EnvelopePoint p in chans[i].volumeFreqModEnvelope.points)
+				foreach (Point p in chans[i].volumeFreqModEnvelope.points)
 				{
 					AddEnvelopePointToList(b, p);
 				}
