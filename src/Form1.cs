@@ -40,9 +40,10 @@ namespace DalvaVel
 			// so that this reload is not recorded as an undo step.
 			OKtoundo = false;
 
-			LenDelUpdate();
 			txtLength.Text = chan[CurChan].lengthvalue.ToString();
 			txtDelay.Text = chan[CurChan].delayvalue.ToString();
+			// The seconds boxes are worked out from the lengths just loaded.
+			LenDelUpdate();
 			ctrMFreq.SetRawValue(chan[CurChan].Mfreqvalue);
 			ctrMVol.SetRawValue(chan[CurChan].Mvolvalue);
 			cmbWave.Text = chan[CurChan].Mwavevalue;
