@@ -39,5 +39,82 @@ namespace DalvaVel.Tests
                 Assert.False(Ui.Get<Button>(f, "btnStop").Enabled);
             }
         }
+
+        [Fact]
+        public void ExportWritesTheMixOfTheEnabledChannelsEachFromItsDelay()
+        {
+            using (Form1 f = Ui.NewForm())
+            {
+                Ui.Get<CheckBox>(f, "chkCh2").Checked = true;
+                Ui.Click(f, "btnChannel2");
+                Ui.Get<ConvenientTrackbar>(f, "ctrMFreq").Value = 880;
+                Ui.Get<TextBox>(f, "txtDelay").Text = "1000";
+                Ui.Click(f, "btnChannel3");
+                Ui.Get<ConvenientTrackbar>(f, "ctrMVol").Value = 100;
+
+                string path = Ui.TempFile(".wav");
+                Ui.WithDialogs(() => Ui.Click(f, "exportToolStripMenuItem7"), path);
+                Ui.Wait(f);
+                Wav mix = new Wav(File.ReadAllBytes(path));
+                Assert.Equal(new[] { 22050, 8, 1, 1000 + 22050 }, new[] { mix.Rate, mix.Bits, mix.BlockSize, mix.DataLength });
+
+                string project = Ui.TempFile(".lch");
+                Ui.WithDialogs(() => Ui.Click(f, "btnSaveExportFile"), project);
+                Ui.Wait(f);
+                Assert.Equal(mix.Samples, new Wav(File.ReadAllBytes(project.Replace(".lch", ".wav"))).Samples);
+
+                Ui.Get<CheckBox>(f, "chkCh2").Checked = false;
+                Wav first = Ui.Render(f);
+                Assert.Equal(22050, first.Samples.Length);
+                int[] second = mix.Samples.Select((x, i) => x - (i < first.Samples.Length ? first.Samples[i] : 0)).ToArray();
+                Assert.True(second.Take(1000).All(x => x == 0));
+                Assert.InRange(second.Skip(1000).Max(), 45, 60);
+
+                Ui.Get<CheckBox>(f, "chkMute").Checked = false;
+                Assert.Equal(0, Ui.Render(f).DataLength);
+            }
+        }
+
+        [Fact]
+        public void QualityDitherOversamplingAndTrimShapeTheOutput()
+        {
+            using (Form1 f = Ui.NewForm())
+            {
+                ComboBox quality = Ui.Get<ComboBox>(f, "cmbQuality");
+                quality.SelectedIndex = 1;
+                Wav sixteen = Ui.Render(f);
+                Assert.Equal(new[] { 22050, 16, 2, 44100 }, new[] { sixteen.Rate, sixteen.Bits, sixteen.BlockSize, sixteen.DataLength });
+                Assert.InRange(sixteen.Peak(0, 22050), 50 * 256, 56 * 256);
+                quality.SelectedIndex = 2;
+                Wav fast = Ui.Render(f);
+                Assert.Equal(new[] { 44100, 8, 44100 }, new[] { fast.Rate, fast.Bits, fast.DataLength });
+                Assert.InRange(fast.Crossings(0, 44100), 439, 441);
+                quality.SelectedIndex = 0;
+
+                // a quiet tone, about one step high, shows each setting
+                Ui.Get<ConvenientTrackbar>(f, "ctrMVol").Value = 1.5m;
+                var outputs = new System.Collections.Generic.List<int[]>();
+                foreach (string item in new[] { "floydSteinbergToolStripMenuItem", "noiseToolStripMenuItem", "noDitherToolStripMenuItem" })
+                {
+                    Ui.Call(f, "ditherMenuItem_Click", Ui.Get<ToolStripMenuItem>(f, item), EventArgs.Empty);
+                    outputs.Add(Ui.Render(f).Samples);
+                }
+                foreach (string item in new[] { "lowToolStripMenuItem", "mediumToolStripMenuItem", "highToolStripMenuItem" })
+                {
+                    Ui.Call(f, "oversamplingMenuItem_Click", Ui.Get<ToolStripMenuItem>(f, item), EventArgs.Empty);
+                    outputs.Add(Ui.Render(f).Samples);
+                }
+                for (int i = 0; i < outputs.Count; i++)
+                    for (int j = i + 1; j < outputs.Count; j++)
+                        Assert.False(outputs[i].SequenceEqual(outputs[j]), "settings " + i + " and " + j + " give the same samples");
+
+                Ui.Get<TextBox>(f, "txtDelay").Text = "1000";
+                Assert.Equal(23050, Ui.Render(f).DataLength);
+                Ui.Get<ToolStripMenuItem>(f, "trimLeadingSilenceToolStripMenuItem").Checked = true;
+                Wav trimmed = Ui.Render(f);
+                Assert.InRange(trimmed.DataLength, 21900, 22050);
+                Assert.NotEqual(0, trimmed.Samples[0]);
+            }
+        }
     }
 }
