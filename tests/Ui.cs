@@ -116,6 +116,15 @@ namespace DalvaVel.Tests
             Assert.False(Get<bool>(f, "currentlyGenerating"));
         }
 
+        public static void Pump(int milliseconds)
+        {
+            for (int i = 0; i < milliseconds / 25; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
+        }
+
         /// <summary>
         /// Renders the form's project to a WAV file the way Save and export does.
         /// </summary>
