@@ -12,8 +12,11 @@ namespace DalvaVel {
 		}
 
 		void btnRandomizer_Click(object sender, EventArgs e) {
-			if (randomForm == null)
+			if (randomForm == null) {
 				randomForm = new RandomForm(this);
+				// Disposed with the main window, rows and all.
+				components.Add(randomForm);
+			}
 			randomForm.Show(this);
 			randomForm.Activate();
 		}

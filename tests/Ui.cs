@@ -70,6 +70,7 @@ namespace DalvaVel.Tests
             var handled = new HashSet<Form>();
             int next = 0;
             string unexpected = null;
+            Exception failure = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -91,7 +92,15 @@ namespace DalvaVel.Tests
                         Call(dialog, "OnClickOpenSaveButton", dialog, EventArgs.Empty);
                     }
                     else if (answer is Action<Form>)
-                        ((Action<Form>)answer)(form);
+                    {
+                        // Run outside the tick, so the timer can answer the dialogs it opens.
+                        var act = (Action<Form>)answer;
+                        form.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try { act(form); }
+                            catch (Exception ex) { failure = ex; form.Close(); }
+                        }));
+                    }
                     else
                         form.DialogResult = DialogResult.Cancel;
                 }
@@ -99,6 +108,7 @@ namespace DalvaVel.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw failure;
             Assert.True(unexpected == null, "unexpected dialog: " + unexpected);
             Assert.Equal(answers.Length, next);
         }
