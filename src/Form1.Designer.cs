@@ -935,6 +935,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrMFreq.Size = new System.Drawing.Size(386, 29);
+            this.ctrMFreq.LabelWidth = 58;
             this.ctrMFreq.TabIndex = 34;
             this.ctrMFreq.TickFrequency = 20000;
             this.ctrMFreq.Unit = "Hz";
@@ -976,6 +977,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrMVol.Size = new System.Drawing.Size(386, 29);
+            this.ctrMVol.LabelWidth = 58;
             this.ctrMVol.TabIndex = 35;
             this.ctrMVol.TickFrequency = 1000;
             this.ctrMVol.Unit = "%";
@@ -1092,6 +1094,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrFmFreq.Size = new System.Drawing.Size(386, 29);
+            this.ctrFmFreq.LabelWidth = 58;
             this.ctrFmFreq.TabIndex = 40;
             this.ctrFmFreq.TickFrequency = 1000;
             this.ctrFmFreq.Unit = "Hz";
@@ -1133,6 +1136,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrFmAmp.Size = new System.Drawing.Size(386, 29);
+            this.ctrFmAmp.LabelWidth = 58;
             this.ctrFmAmp.TabIndex = 41;
             this.ctrFmAmp.TickFrequency = 1000;
             this.ctrFmAmp.Unit = "%";
@@ -1249,6 +1253,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrAmFreq.Size = new System.Drawing.Size(386, 29);
+            this.ctrAmFreq.LabelWidth = 58;
             this.ctrAmFreq.TabIndex = 46;
             this.ctrAmFreq.TickFrequency = 1000;
             this.ctrAmFreq.Unit = "Hz";
@@ -1290,6 +1295,7 @@ namespace DalvaVel
             0,
             0});
             this.ctrAmAmp.Size = new System.Drawing.Size(386, 29);
+            this.ctrAmAmp.LabelWidth = 58;
             this.ctrAmAmp.TabIndex = 47;
             this.ctrAmAmp.TickFrequency = 1000;
             this.ctrAmAmp.Unit = "%";
