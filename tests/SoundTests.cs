@@ -116,5 +116,34 @@ namespace DalvaVel.Tests
                 Assert.NotEqual(0, trimmed.Samples[0]);
             }
         }
+
+        [Fact]
+        public void SawAndSlopedNoiseWavesHaveTheirShapes()
+        {
+            using (Form1 f = Ui.NewForm())
+            {
+                Ui.Get<ComboBox>(f, "cmbQuality").SelectedIndex = 1;
+                ComboBox wave = Ui.Get<ComboBox>(f, "cmbWave");
+                Func<int[], int, int> steps = (x, sign) => Enumerable.Range(0, x.Length - 1).Count(i => Math.Sign(x[i + 1] - x[i]) == sign);
+
+                wave.Text = "Saw Up";
+                int[] up = Ui.Render(f).Samples;
+                Assert.True(steps(up, 1) > up.Length * 95 / 100);
+                Assert.InRange(up.Max(), 50 * 256, 56 * 256);
+                wave.Text = "Saw Down";
+                int[] down = Ui.Render(f).Samples;
+                Assert.True(steps(down, -1) > down.Length * 95 / 100);
+                Assert.InRange(down.Min(), -56 * 256, -50 * 256);
+
+                // Noise holds each random value; Noise2 moves from one to the next
+                wave.Text = "Noise";
+                int[] held = Ui.Render(f).Samples;
+                Assert.True(steps(held, 0) > held.Length * 3 / 4);
+                wave.Text = "Noise2";
+                int[] sloped = Ui.Render(f).Samples;
+                Assert.True(steps(sloped, 0) < sloped.Length / 10);
+                Assert.InRange(sloped.Max() - sloped.Min(), 60 * 256, 112 * 256);
+            }
+        }
     }
 }
