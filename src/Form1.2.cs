@@ -685,10 +685,12 @@ namespace DalvaVel {
 				// handle is left to the finalizer.
 				br.Close();
 
-				// The undo history is rebuilt so each channel's only step is the loaded state. An
-				// undo cannot go back to the previous project.
-				ResetUndoHistory();
-				changed = false;
+				// When channel data was read, the undo history is rebuilt so each channel's only step
+				// is the loaded state. A rejected file keeps the project's history and unsaved mark.
+				if (restoreNoDriftActionForFile) {
+					ResetUndoHistory();
+					changed = false;
+				}
 			} catch (FileNotFoundException ex) {
 				MessageBox.Show("No file!!\n\n" + ex.ToString(), "DalvaVel");
 			} catch (EndOfStreamException ex) {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DalvaVel {
@@ -72,6 +73,8 @@ namespace DalvaVel {
 				for (int i = 1; i < data.Count; i++)
 					effects.Add(EffectsPanel.CreateNewFromSaveData(data[i], 104));
 				SetEffects(effects);
+				// The rebuild disposed the focused panel; the keys must reach the form again.
+				tabControl1.Focus();
 			} else {
 				HandlePendingUndos();
 				int step = undostep[CurChan] + direction;
@@ -103,6 +106,11 @@ namespace DalvaVel {
 			DialogResult result = MessageBox.Show("Save changes to " + (filename != "" ? filename : "untitled") + "?", "DalvaVel", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 			if (result == DialogResult.Yes) {
 				SaveAndExport();
+				// The export renders on a worker thread; the caller may close or load only after it.
+				while (currentlyGenerating) {
+					Thread.Sleep(50);
+					Application.DoEvents();
+				}
 				return successsave;
 			}
 			return result == DialogResult.No;

@@ -17,6 +17,16 @@ namespace DalvaVel.Tests
             return Effects(f).Last();
         }
 
+        /// <summary>
+        /// Keys typed on the keyboard: the X server sends them to the window, and Mono hands them
+        /// to the control that holds the focus.
+        /// </summary>
+        static void Type(Form1 f, string keys)
+        {
+            System.Diagnostics.Process.Start("xdotool", "key --window " + f.Handle + " " + keys).WaitForExit();
+            Ui.Pump(200);
+        }
+
         [Fact]
         public void EffectsOfEveryTypeAreSavedAndOpenedInOrderWithTheirSettings()
         {
@@ -116,6 +126,14 @@ namespace DalvaVel.Tests
                 Assert.NotEqual(plain, Ui.Render(f).Samples);
                 overdrive.EffectEnabled = false;
                 Assert.Equal(plain, Ui.Render(f).Samples);
+
+                // two keyboard undos in a row on the Effects tab, typed into an effect's control
+                Ui.Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ui.Get<Control>(overdrive, "ctrAmount").Focus();
+                Type(f, "ctrl+z");
+                Assert.Equal(new[] { typeof(EffectOverdrive), typeof(EffectEcho) }, Effects(f).Select(e => e.GetType()).ToArray());
+                Type(f, "ctrl+z");
+                Assert.Equal(new[] { typeof(EffectEcho), typeof(EffectOverdrive) }, Effects(f).Select(e => e.GetType()).ToArray());
             }
         }
 

@@ -15,6 +15,8 @@ namespace DalvaVel.Tests
         {
             using (Form1 f = Ui.NewForm())
             {
+                string plain = Ui.TempFile(".lch");
+                f.SaveLch(plain, false, null, null, true);
                 Ui.Get<ConvenientTrackbar>(f, "ctrMFreq").Value = 300;
                 Ui.Get<CheckBox>(f, "chkCh2").Checked = true;
                 Ui.Click(f, "btnChannel2");
@@ -62,6 +64,17 @@ namespace DalvaVel.Tests
                 string again = Ui.TempFile(".lch");
                 f.SaveLch(again, false, null, null, true);
                 Assert.Equal(saved, File.ReadAllBytes(again));
+
+                // Yes to "Save changes?" before Open exports this project, not the one opened
+                Ui.Get<ToolStripMenuItem>(f, "trimLeadingSilenceToolStripMenuItem").Checked = false;
+                Ui.Get<ToolStripMenuItem>(f, "trimTrailingSilenceToolStripMenuItem").Checked = false;
+                int length = Ui.Render(f).Samples.Length;
+                Ui.Call(f, "ctr_UndoSuggested", f, EventArgs.Empty);
+                string export = Ui.TempFile(".lch");
+                Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), plain, DialogResult.Yes, export);
+                Wav wav = new Wav(File.ReadAllBytes(Path.ChangeExtension(export, ".wav")));
+                Assert.Equal(new[] { 44100, 16, length }, new[] { wav.Rate, wav.Bits, wav.Samples.Length });
+                Assert.Equal(Path.GetFileName(plain) + " - DalvaVel", f.Text);
             }
         }
 
@@ -71,17 +84,24 @@ namespace DalvaVel.Tests
             using (Form1 f = Ui.NewForm())
             {
                 Ui.Get<ConvenientTrackbar>(f, "ctrMFreq").Value = 300;
+                Ui.Call(f, "ctr_UndoSuggested", f, EventArgs.Empty);
                 string wav = Ui.TempFile(".wav");
                 f.SaveFromOutside(null, null, wav, true);
                 string text = Ui.TempFile(".lch");
                 File.WriteAllText(text, "just some words, not a project");
 
-                Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), wav, DialogResult.OK);
+                Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), wav, DialogResult.No, DialogResult.OK);
                 Assert.StartsWith("You cannot edit WAV files", Ui.Messages.Last());
-                Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), text, DialogResult.OK);
+                Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), text, DialogResult.No, DialogResult.OK);
                 Assert.Equal("This file is not a DalvaVel file.", Ui.Messages.Last());
                 Assert.Equal(30000, Ui.Chan(f)[0].Mfreqvalue);
                 Assert.Equal("Untitled - DalvaVel", f.Text);
+                // the refused files left the project's history and its unsaved mark
+                Ui.WithDialogs(() => Key(f, Keys.Control | Keys.N), DialogResult.Cancel);
+                Assert.Equal("Save changes to untitled?", Ui.Messages.Last());
+                Key(f, Keys.Control | Keys.Z);
+                Assert.Equal(44000, Ui.Chan(f)[0].Mfreqvalue);
+                Key(f, Keys.Control | Keys.Y);
 
                 string cut = Ui.TempFile(".lch");
                 f.SaveLch(cut, false, null, null, true);
