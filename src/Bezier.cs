@@ -99,6 +99,9 @@ namespace DalvaVel
             GuidePoint1 = new PointF(GuidePoint1.X * scale, GuidePoint1.Y);
             GuidePoint2 = new PointF(GuidePoint2.X * scale, GuidePoint2.Y);
             EndPoint = new PointF(EndPoint.X * scale, EndPoint.Y);
+            // The neighbours are scaled too, so a copy rebuilds its guide points at this scale.
+            prevPoint = new PointF(prevPoint.X * scale, prevPoint.Y);
+            nextPoint = new PointF(nextPoint.X * scale, nextPoint.Y);
 
             lineLengthX = EndPoint.X - StartPoint.X;
             lineLengthY = EndPoint.Y - StartPoint.Y;
@@ -151,12 +154,12 @@ namespace DalvaVel
 
         /// <summary>
         /// Steps iValue back and forth, halving the step on each change of direction, until the
-        /// curve's X is within canBeOffBy*extraScale of X.
+        /// curve's X is within canBeOffBy*extraScale of X, or until the step no longer moves iValue.
         /// </summary>
         public float GetYAtX(float X, float extraScale) 
         {
-            // A zero-length segment makes this step infinite or NaN; the NaN check below then
-            // returns the start Y.
+            // A zero-length segment makes this step infinite or NaN; a NaN point returns the start
+            // Y, and an infinite step ends the search at 0 or 1.
             float step = (howSmallIsOneX / lineLengthX) * 0.75f * (float)extraScale;
             bool wasOver = false;
             
@@ -181,6 +184,7 @@ namespace DalvaVel
                     return StartPointY;              
 
                 float sign = (finalDestinationX - X);
+                float lastIValue = iValue;
                 if (sign > (canBeOffBy * extraScale))
                 {
                     if (!wasOver)
@@ -201,6 +205,10 @@ namespace DalvaVel
                 }
                 else
                     break;
+                // An X beyond the segment holds iValue at 0 or 1, and a zero extraScale gives a
+                // zero step; either way the search stops at the point reached.
+                if (iValue == lastIValue)
+                    break;
             }
 
             // Pushes iValue slightly ahead so the next, larger X starts close to its answer.
@@ -212,8 +220,8 @@ namespace DalvaVel
         }
 
         /// <summary>
-        /// Rebuilds from the stored points, so guide points are recomputed and any X scaling or
-        /// cached values are not carried over.
+        /// Rebuilds from the stored points, so guide points are recomputed at the current X scale
+        /// and cached values are not carried over.
         /// </summary>
         public Bezier CreateCopy()
         {

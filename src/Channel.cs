@@ -264,13 +264,13 @@ namespace DalvaVel
         }
         /// <summary>
         /// This selects whichever point nearest to X lies on either side of it, with a tie going to
-        /// the right-hand point. If X is at or beyond the last point, the selection does not
-        /// change.
+        /// the right-hand point. An X before the first point selects the first point. If X is at or
+        /// beyond the last point, the selection does not change.
         /// </summary>
         public void SelectClosestPoint(int X)
         {
             Envelope curEnvelope = getCurrentEnvelope();
-            for (int i = 0; i < curEnvelope.points.Count; i++)
+            for (int i = 1; i < curEnvelope.points.Count; i++)
             {
                 if (curEnvelope.points[i].X > X)
                 {

@@ -32,6 +32,7 @@ namespace DalvaVel
                 new Point[] { new Point(1, Height - 1),
                     new Point(1, 1),
                     new Point(Width - 1, 1)});
+            darkerPen.Dispose();
             e.Graphics.DrawLines(SystemPens.ControlLightLight,
                 new Point[] { new Point(0, Height - 1),
                     new Point(Width - 1, Height - 1),

@@ -118,11 +118,11 @@ namespace DalvaVel
             get { return _DecimalPlaces; }
             set {
                 _DecimalPlaces = value;
-                // Maximum is recomputed because the multiplier changed. Minimum is not recomputed
-                // here, so setting DecimalPlaces before MinValue keeps Minimum on the matching
-                // scale.
+                // Maximum and Minimum are recomputed because the multiplier changed, so both stay
+                // on the new scale whichever of DecimalPlaces and MinValue is set first.
                 trkValue.Maximum = (int)(MaxSliderValue
                     * GetDecimalMultiplier());
+                trkValue.Minimum = (int)(MinValue * GetDecimalMultiplier());
                 lblValue.Decimals = _DecimalPlaces;
             }
         }
@@ -512,6 +512,7 @@ namespace DalvaVel
                                     };
                                     graphics.FillPolygon(filler, overflowsymbol);
                                     graphics.DrawPolygon(liner, overflowsymbol);
+                                    liner.Dispose();
                                 }
                             }
                         }

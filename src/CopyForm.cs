@@ -86,20 +86,9 @@ namespace DalvaVel
         /// </summary>
         private void UpdateAll()
         {
-            // The All check starts at Length (index 1) and also scans the group boxes at 3, 10 and
-            // 17.
-            var first = CheckList[1].Checked;
-            chkAll.CheckState = CheckList[1].CheckState;
-            for (var i = 2; i < CheckList.Count; i++)
-                if (first != CheckList[i].Checked)
-                {
-                    chkAll.CheckState = CheckState.Indeterminate;
-                    break;
-                }
-
             // The Main group spans its four wave settings plus both envelope boxes (8 and 9), so
             // toggling Main also toggles the envelopes.
-            first = CheckList[4].Checked;
+            var first = CheckList[4].Checked;
             chkMain.CheckState = CheckList[4].CheckState;
             for (var i = 4; i < 10; i++)
                 if (first != CheckList[i].Checked)
@@ -123,6 +112,17 @@ namespace DalvaVel
                 if (first != CheckList[i].Checked)
                 {
                     chkVol.CheckState = CheckState.Indeterminate;
+                    break;
+                }
+
+            // The All check starts at Length (index 1) and also scans the group boxes at 3, 10 and
+            // 17, so it comes after them and reads their new states.
+            first = CheckList[1].Checked;
+            chkAll.CheckState = CheckList[1].CheckState;
+            for (var i = 2; i < CheckList.Count; i++)
+                if (first != CheckList[i].Checked)
+                {
+                    chkAll.CheckState = CheckState.Indeterminate;
                     break;
                 }
         }

@@ -513,6 +513,7 @@ namespace DalvaVel
             {
                 Brush br = new SolidBrush(Color.FromArgb(128, b.BackColor));
                 e.Graphics.FillRectangle(br, e.ClipRectangle);
+                br.Dispose();
             }
         }
 

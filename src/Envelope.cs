@@ -341,10 +341,9 @@ namespace DalvaVel {
 				// either one show in both.
 				newEnv.points = points;
 				newEnv.selectedPoint = selectedPoint;
-				// This runs before linkedFirstLastPoint is copied, so these beziers are built as
-				// if unlinked.
-				newEnv.UpdateBeziers();
+				// The link is copied first, so these beziers follow it.
 				newEnv.linkedFirstLastPoint = linkedFirstLastPoint;
+				newEnv.UpdateBeziers();
 				return newEnv;
 			}
 
@@ -364,9 +363,10 @@ namespace DalvaVel {
 	class EnvelopeBezier : Envelope {
 		public EnvelopeBezier()
 			: base() {
-			// These points are added after the base constructor has added its own two.
+			// The base constructor's two points are replaced by the same span, 0 to 5000.
+			points.Clear();
 			points.Add(new Point(0, 0));
-			points.Add(new Point(500, 0));
+			points.Add(new Point(5000, 0));
 
 			lineType = EnvType.Bezier;
 		}

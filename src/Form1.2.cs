@@ -39,8 +39,9 @@ namespace DalvaVel {
 
 		void Save_WAV(string filename) {
 
+			BinaryWriter bw = null;
 			try {
-				BinaryWriter bw = new BinaryWriter(File.Open(filename, FileMode.Create, FileAccess.Write));
+				bw = new BinaryWriter(File.Open(filename, FileMode.Create, FileAccess.Write));
 				int pltnum = 0;
 				int PLTbyte = 0;
 
@@ -154,15 +155,16 @@ namespace DalvaVel {
 							totaldata[i] = 32767;
 						if (totaldata[i] < -32768)
 							totaldata[i] = -32768;
-
-						// Two's complement
-						if (totaldata[i] < 0)
-							totaldata[i] = 0x10000 + totaldata[i];
 					}
 
 					for (int i = 0; i < totaldata.Length; i++) {
-						bw.Write(Convert.ToByte((totaldata[i]) % 256));
-						bw.Write(Convert.ToByte(((totaldata[i] / 256)) % 256));
+						// Two's complement, worked out per sample so the buffer keeps its signed
+						// values for the overview and the next save
+						int sample = totaldata[i];
+						if (sample < 0)
+							sample = 0x10000 + sample;
+						bw.Write(Convert.ToByte((sample) % 256));
+						bw.Write(Convert.ToByte(((sample / 256)) % 256));
 					}
 				}
 				if (generateForSave == false) {
@@ -178,10 +180,12 @@ namespace DalvaVel {
 					}
 				}
 
-				// Done
-				bw.Close();
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message);
+			} finally {
+				// Done; the writer is closed on every path, so a failed write leaves no open file
+				if (bw != null)
+					bw.Close();
 			}
 		}
 
@@ -255,9 +259,10 @@ namespace DalvaVel {
 			bool restoreNoDriftActionForFile = false;
 			string fileversion = "100";
 
+			BinaryReader br = null;
 			try {
 				// Read header
-				BinaryReader br = new BinaryReader(File.Open(FileName, FileMode.Open, FileAccess.Read));
+				br = new BinaryReader(File.Open(FileName, FileMode.Open, FileAccess.Read));
 				string idstring = "";
 				for (int i = 0; i < 8; i++)
 					idstring += Convert.ToChar(br.ReadByte()).ToString();
@@ -681,9 +686,6 @@ namespace DalvaVel {
 					MessageBox.Show("You cannot edit WAV files with DalvaVel. Open a DalvaVel file (.lch) instead.", "DalvaVel");
 				} else
 					MessageBox.Show("This file is not a DalvaVel file.", "DalvaVel");
-				// The reader is closed only on this path. If an exception is thrown, the file
-				// handle is left to the finalizer.
-				br.Close();
 
 				// When channel data was read, the undo history is rebuilt so each channel's only step
 				// is the loaded state. A rejected file keeps the project's history and unsaved mark.
@@ -695,10 +697,17 @@ namespace DalvaVel {
 				MessageBox.Show("No file!!\n\n" + ex.ToString(), "DalvaVel");
 			} catch (EndOfStreamException ex) {
 				MessageBox.Show("File corrupt or not LCH", "DalvaVel");
+				// A load that fails part-way is not taken as the project's file.
+				restoreNoDriftActionForFile = false;
 				Reset();
 			} catch (Exception ex) {
 				MessageBox.Show("An error occurred :(\n\n" + ex.Message, "DalvaVel");
+				restoreNoDriftActionForFile = false;
 				Reset();
+			} finally {
+				// The reader is closed on every path, the failed ones included.
+				if (br != null)
+					br.Close();
 			}
 
 			// Runs even after a failed load, so the quality settings stay applied either way.
@@ -706,8 +715,8 @@ namespace DalvaVel {
 
 			// Get the filename if file is opened
 			try {
-				// The name and title are updated only when channel data was read, so a rejected
-				// file neither renames the project nor becomes its save path.
+				// The name and title are updated only when channel data was read and the load went
+				// through, so a rejected file neither renames the project nor becomes its save path.
 				if (restoreNoDriftActionForFile) {
 					filename = SafeFileName;
 					filePath = FileName;

@@ -148,7 +148,7 @@ namespace DalvaVel
 
 		/// <summary>
 		/// Keeps only the digits 0-9 and drops leading zeros. Empty input becomes "0", and values
-		/// over max are clamped to max.
+		/// over max, however many digits they have, are clamped to max.
 		/// </summary>
 		public static string NumberParse(string input, int max) { //Positive integers.
 			int i=0;
@@ -163,7 +163,7 @@ namespace DalvaVel
 			if(input == "") {
 				input = "0";
 			}
-			if(Convert.ToInt32(input) > max) {
+			if(input.Length > max.ToString().Length || Convert.ToInt64(input) > max) {
 				input = max.ToString();
 			}
 			return input;
@@ -233,11 +233,13 @@ namespace DalvaVel
 			if(decIndex < input.Length - decimals) {
 				input = input.Remove(decIndex + decimals);
 			}
-			if(Convert.ToInt32(input) > max*Math.Pow(10,decimals)) {
+			// The clamped digits are max times 10^decimals, so the mark goes back before the
+			// decimals: max 360 with 2 decimals gives "36000", shown as "360.00".
+			if(Convert.ToDouble(input) > max*Math.Pow(10,decimals)) {
 				input = (max*Math.Pow(10,decimals)).ToString();
-				decIndex = input.Length;
+				decIndex = input.Length - decimals;
 			}
-			if(Convert.ToInt32(input) > max*Math.Pow(10,decimals)) {
+			if(Convert.ToDouble(input) > max*Math.Pow(10,decimals)) {
 				input = max.ToString()+decimalmark;
 			}
 			input = input.Substring(0,decIndex) + decimalmark + input.Substring(decIndex);
@@ -315,7 +317,7 @@ namespace DalvaVel
 						for(int n = 0; n < ((int)(nextpos-thepos));n++) {
 							int yy = totaldata[((int)thepos+n)];
 							if(bitmulti == 256 && yy > 32767) {
-								yy = 32767;
+								yy = yy-65536;
 							}
 							if((yy/bitmulti) > posmax) {
 								posmax = (yy/bitmulti);

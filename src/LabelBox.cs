@@ -84,7 +84,7 @@ namespace DalvaVel {
 		/// <summary>
 		/// Default numeric MaxLength
 		/// </summary>
-		private int maxLengthDefault;
+		private int maxLengthDefault = 10;
 
 		[DefaultValue("")]
 		public string Unit {
@@ -134,8 +134,9 @@ namespace DalvaVel {
 
 		void LabelBox_Enter(object sender, EventArgs e) {
 			this.BackColor = this.defaultBackColor;
-			// While editing, the unit is hidden, so the length limit is just the number's.
-			this.MaxLength = this.MaxLengthDefault;
+			// While editing, the unit is hidden, so the length limit is just the number's, plus one
+			// for a minus sign when negatives are allowed, as at creation. A limit of 0 stays none.
+			this.MaxLength = this.MaxLengthDefault + (minValue < 0 && this.MaxLengthDefault > 0 ? 1 : 0);
 			this.Text = this.solidText;
 			this.SelectAll();
 
@@ -218,9 +219,9 @@ namespace DalvaVel {
 		/// Converts the string value from this control into an int according to its Decimals setting.
 		/// </summary>
 		public int GetPureValue() {
-			// Parsed with the current culture, matching the separator FixDecimal's format output
-			// uses.
-			float solidValue = float.Parse(this.solidText);
+			// Parsed as a decimal with the current culture, matching the separator FixDecimal's
+			// format output uses, so no digit is lost to rounding.
+			decimal solidValue = decimal.Parse(this.solidText);
 
 			string toIntFormat = "0.";
 			for (int i = 0; i < this.decimals; i++) {
@@ -228,8 +229,9 @@ namespace DalvaVel {
 			}
 
 			// Removing the separator scales by 10^decimals, e.g. "12.35" with 2 decimals becomes
-			// 1235.
-			return Convert.ToInt32(solidValue.ToString(toIntFormat).Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, ""));
+			// 1235. A scaled value past int's range is held at its end.
+			decimal pureValue = decimal.Parse(solidValue.ToString(toIntFormat).Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, ""));
+			return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, pureValue));
 		}
 
 		/// <summary>
@@ -338,13 +340,9 @@ namespace DalvaVel {
 			}
 
 			if (e.KeyCode == Keys.Escape) {
-				// Escape restores the last committed value before moving focus away.
-				if (unitString != "") {
-					this.Text = this.solidText + " " + unitString;
-				}
-				else {
-					this.Text = this.solidText;
-				}
+				// Escape restores the last committed value before moving focus away. It is put back
+				// without the unit, as while editing, since Leave reads the text and adds the unit.
+				this.Text = this.solidText;
 				this.TopLevelControl.SelectNextControl(this, true, true, true, true);
 			}
 

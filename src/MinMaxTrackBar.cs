@@ -195,8 +195,8 @@ namespace DalvaVel {
             // Draw line between min and max markers
             int minXPos = (int)((float)(numMinValue.Value - numMinValue.Minimum) / (float)(numMinValue.Maximum - numMinValue.Minimum) * trackWidth);
             int maxXPos = (int)((float)(numMaxValue.Value - numMinValue.Minimum) / (float)(numMinValue.Maximum - numMinValue.Minimum) * trackWidth);
-            g.DrawLine(new Pen(hilightColor1), minXPos + 10, 6, maxXPos + 10, 6);
-            g.DrawLine(new Pen(hilightColor2), minXPos + 10, 7, maxXPos + 10, 7);
+            using (Pen line1 = new Pen(hilightColor1)) g.DrawLine(line1, minXPos + 10, 6, maxXPos + 10, 6);
+            using (Pen line2 = new Pen(hilightColor2)) g.DrawLine(line2, minXPos + 10, 7, maxXPos + 10, 7);
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
@@ -215,6 +215,8 @@ namespace DalvaVel {
             Pen p = new Pen(Color.FromArgb((int)(BackColor.R * 0.88), (int)(BackColor.G * 0.88), (int)(BackColor.B * 0.88)));
             g.FillRectangle(b, r2);
             g.DrawRectangle(p, r2);
+            b.Dispose();
+            p.Dispose();
         }
         private void DrawHorizontalTicks(Graphics g, Rectangle tickBounds, int numTicks) {
             // Fewer than two ticks would divide by zero in the spacing, so nothing is drawn.
@@ -233,6 +235,7 @@ namespace DalvaVel {
                 }
                 g.DrawLine(p, x, tickBounds.Top, x, tickBounds.Bottom - posAdjust);
             }
+            p.Dispose();
         }
         private void DrawMinTrack(Graphics g, int minXpos) {
             Brush b = null;
@@ -270,6 +273,9 @@ namespace DalvaVel {
                                 new Point(minXpos + 8, 17), 
                                 new Point(minXpos + 10, 17) 
                             });
+            // Only the brushes made here are disposed; the system ones are shared.
+            if (isMinPushed || isMinHovered)
+                b.Dispose();
         }
         private void DrawMaxTrack(Graphics g, int maxXpos) {
             Brush b = null;
@@ -307,6 +313,8 @@ namespace DalvaVel {
                                 new Point(maxXpos+10+2, 17), 
                                 new Point(maxXpos + 10, 17) 
                             });
+            if (isMaxPushed || isMaxHovered)
+                b.Dispose();
         }
 
         private void numMinValue_ValueChanged(object sender, EventArgs e) {

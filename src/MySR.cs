@@ -29,6 +29,7 @@ namespace DalvaVel {
 					brush.Color = SystemColors.HighlightText;
 				}
 				e.Graphics.DrawString("●", e.Item.Font, brush, 6.0f, 2.0f);
+				brush.Dispose();
 			}
 			else {
 				base.OnRenderItemCheck(e);

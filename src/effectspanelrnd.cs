@@ -317,6 +317,7 @@ namespace DalvaVel
                 // they look dimmed despite the flat style.
                 Brush brush = new SolidBrush(Color.FromArgb(128, s.BackColor));
                 e.Graphics.FillRectangle(brush, e.ClipRectangle);
+                brush.Dispose();
             }
         }
 

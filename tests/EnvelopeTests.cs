@@ -99,6 +99,13 @@ namespace DalvaVel.Tests
 
                 Ui.Call(f, "UndoRedo", -1);
                 Assert.Equal(3, env.points.Count);
+
+                // a right click before the first point selects it
+                env = Ui.Chan(f)[0].volumeEnvelope;
+                env.points[0] = new Point(600, env.points[0].Y);
+                env.selectedPoint = 2;
+                Mouse(f, "Down", 300, 500, MouseButtons.Right);
+                Assert.Equal(0, env.selectedPoint);
             }
         }
 
@@ -159,6 +166,17 @@ namespace DalvaVel.Tests
                 int agree = Enumerable.Range(0, square.Length).Count(i => Math.Sign(square[i]) == Math.Sign(custom[i]));
                 Assert.True(agree > square.Length * 9 / 10, agree + " of " + square.Length);
                 Assert.InRange(custom.Max(), 45, 56);
+
+                // the curve at 0 Hz from a quarter of the way in holds one level
+                Ui.Get<CheckBox>(f, "chkCurve").Checked = true;
+                Ui.Click(f, "chkCurve");
+                Ui.Get<ConvenientTrackbar>(f, "ctrMFreq").Value = 0;
+                Ui.Get<TrackBar>(f, "trkOffset").Value = 90;
+                Ui.Click(f, "btnPlay");
+                Ui.Wait(f);
+                int[] held = Ui.Render(f).Samples;
+                Assert.Equal(new[] { held[0] }, held.Distinct().ToArray());
+                Assert.InRange(held[0], 45, 56);
             }
         }
     }

@@ -65,6 +65,10 @@ namespace DalvaVel.Tests
                 Ui.Call(f, "UpdateValues");
                 Assert.Equal(123, c.lengthvalue);
                 Assert.Equal(0, c.delayvalue);
+                // more digits than an int holds are clamped to the most
+                Ui.Get<TextBox>(f, "txtLength").Text = "12345678901";
+                Ui.Call(f, "UpdateValues");
+                Assert.Equal(0x1000000, c.lengthvalue);
             }
         }
 

@@ -105,7 +105,7 @@ namespace DalvaVel.Tests
 
                 string cut = Ui.TempFile(".lch");
                 f.SaveLch(cut, false, null, null, true);
-                File.WriteAllBytes(cut, File.ReadAllBytes(cut).Take(100).ToArray());
+                File.WriteAllBytes(cut, File.ReadAllBytes(cut).Take(250).ToArray());
                 Ui.WithDialogs(() => Ui.Click(f, "btnLoadfile"), cut, DialogResult.OK);
                 Assert.Equal("File corrupt or not LCH", Ui.Messages.Last());
                 Assert.Equal(44000, Ui.Chan(f)[0].Mfreqvalue);

@@ -85,6 +85,8 @@ namespace DalvaVel.Tests
                 Wav sixteen = Ui.Render(f);
                 Assert.Equal(new[] { 22050, 16, 2, 44100 }, new[] { sixteen.Rate, sixteen.Bits, sixteen.BlockSize, sixteen.DataLength });
                 Assert.InRange(sixteen.Peak(0, 22050), 50 * 256, 56 * 256);
+                // saving leaves the rendered samples signed for the overview
+                Assert.Equal(sixteen.Samples, Ui.Get<int[]>(f, "totaldata"));
                 quality.SelectedIndex = 2;
                 Wav fast = Ui.Render(f);
                 Assert.Equal(new[] { 44100, 8, 44100 }, new[] { fast.Rate, fast.Bits, fast.DataLength });
