@@ -677,11 +677,12 @@ namespace DalvaVel
 				}
 			}
 
+			BinaryWriter binwri = null;
 			try
 			{
 				// FileMode.Create truncates an existing file, so a shorter project leaves no stale
 				// tail behind.
-				BinaryWriter binwri = new BinaryWriter(File.Open(path, FileMode.Create, FileAccess.Write));
+				binwri = new BinaryWriter(File.Open(path, FileMode.Create, FileAccess.Write));
 				binwri.Write(b.ToArray());
 				binwri.Close();
 
@@ -698,6 +699,12 @@ namespace DalvaVel
 				successsave = true;
 			}
 			catch (Exception ex) { MessageBox.Show("An error occured:\n" + ex.Message); }
+			finally
+			{
+				// A failed write still closes the file; after a good one this does nothing more.
+				if (binwri != null)
+					binwri.Close();
+			}
 
 			// The WAV name comes from the project path, for example "a.lch" becomes "a.wav". This
 			// step runs whether or not the project write above succeeded.
