@@ -79,13 +79,13 @@ namespace DalvaVel
 
             // Guide distance is one third of the horizontal span, not the full length, so a
             // vertical segment gets guide points on its endpoints.
-            float g1x = (float)Math.Cos(sStartAngle / 180.0f * Math.PI) * lineLengthX * 0.33333f;
+            float p1x = (float)Math.Cos(sStartAngle / 180.0f * Math.PI) * lineLengthX * 0.33333f;
             float p1y = (float)Math.Sin(sStartAngle / 180.0f * Math.PI) * lineLengthX * 0.33333f;
             float p2x = (float)Math.Cos(eStartAngle / 180.0f * Math.PI) * lineLengthX * 0.33333f;
             float p2y = (float)Math.Sin(eStartAngle / 180.0f * Math.PI) * lineLengthX * 0.33333f;
 
             // Guide Y is clamped to 0..1000; the X is not clamped.
-            GuidePoint1 = new PointF(StartPoint.X + g1x, Limit(0, StartPoint.Y + p1y, 1000));
+            GuidePoint1 = new PointF(StartPoint.X + p1x, Limit(0, StartPoint.Y + p1y, 1000));
             GuidePoint2 = new PointF(EndPoint.X + p2x, Limit(0, EndPoint.Y + p2y, 1000));
         }
 
@@ -123,8 +123,7 @@ namespace DalvaVel
                 return float.NaN;
             // Adding 180 flips the direction to point from "your" point toward the target, then %
             // 360 keeps it in range.
-            float rotation = (float)(180 + (Math.Atan2(yourY - targetY, yourX - targetX) / Math.PI * 180.0)) % 360;
-            return rotation;
+            return (float)(180 + (Math.Atan2(yourY - targetY, yourX - targetX) / Math.PI * 180.0)) % 360;
         }
 
         private float GetAverageAngleRight(float angle1, float angle2) 
@@ -133,14 +132,12 @@ namespace DalvaVel
             // 0 instead of 180.
             angle1 = (angle1 + 90) % 360;
             angle2 = (angle2 + 90) % 360;
-            float Angle = ((angle1 + angle2) / 2) - 90;
-            return Angle;
+            return ((angle1 + angle2) / 2) - 90;
         }
 
         private float GetAverageAngleLeft(float angle1, float angle2) 
         {
-            float Angle = ((angle1 + angle2) / 2);
-            return Angle;
+            return (angle1 + angle2) / 2;
         }
 
         private float Limit(float min, float value, float max)
@@ -160,7 +157,7 @@ namespace DalvaVel
         {
             // A zero-length segment makes this step infinite or NaN; a NaN point returns the start
             // Y, and an infinite step ends the search at 0 or 1.
-            float step = (howSmallIsOneX / lineLengthX) * 0.75f * (float)extraScale;
+            float step = (howSmallIsOneX / lineLengthX) * 0.75f * extraScale;
             bool wasOver = false;
             
             while (true)

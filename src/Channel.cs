@@ -74,7 +74,7 @@ namespace DalvaVel
                 waveEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.waveEnvelope.points.Count; i2++)
                 {
-                    waveEnvelope.points.Add(new Point(prev.waveEnvelope.points[i2].X / 1, prev.waveEnvelope.points[i2].Y / 1));
+                    waveEnvelope.points.Add(new Point(prev.waveEnvelope.points[i2].X, prev.waveEnvelope.points[i2].Y));
                 }
                 waveEnvelope.selectedPoint = prev.waveEnvelope.selectedPoint;
                 // ConvertToType hands back an envelope that replaces the field, so any settings
@@ -97,7 +97,7 @@ namespace DalvaVel
                 pitchWaveEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.pitchWaveEnvelope.points.Count; i2++)
                 {
-                    pitchWaveEnvelope.points.Add(new Point(prev.pitchWaveEnvelope.points[i2].X / 1, prev.pitchWaveEnvelope.points[i2].Y / 1));
+                    pitchWaveEnvelope.points.Add(new Point(prev.pitchWaveEnvelope.points[i2].X, prev.pitchWaveEnvelope.points[i2].Y));
                 }
                 pitchWaveEnvelope.selectedPoint = prev.pitchWaveEnvelope.selectedPoint;
                 pitchWaveEnvelope = pitchWaveEnvelope.ConvertToType(prev.pitchWaveEnvelope.lineType);
@@ -118,7 +118,7 @@ namespace DalvaVel
                 volumeWaveEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.volumeWaveEnvelope.points.Count; i2++)
                 {
-                    volumeWaveEnvelope.points.Add(new Point(prev.volumeWaveEnvelope.points[i2].X / 1, prev.volumeWaveEnvelope.points[i2].Y / 1));
+                    volumeWaveEnvelope.points.Add(new Point(prev.volumeWaveEnvelope.points[i2].X, prev.volumeWaveEnvelope.points[i2].Y));
                 }
                 volumeWaveEnvelope.selectedPoint = prev.volumeWaveEnvelope.selectedPoint;
                 volumeWaveEnvelope = volumeWaveEnvelope.ConvertToType(prev.volumeWaveEnvelope.lineType);
@@ -132,7 +132,7 @@ namespace DalvaVel
                 volumeEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.volumeEnvelope.points.Count; i2++)
                 {
-                    volumeEnvelope.points.Add(new Point(prev.volumeEnvelope.points[i2].X / 1, prev.volumeEnvelope.points[i2].Y / 1));
+                    volumeEnvelope.points.Add(new Point(prev.volumeEnvelope.points[i2].X, prev.volumeEnvelope.points[i2].Y));
                 }
                 volumeEnvelope.selectedPoint = prev.volumeEnvelope.selectedPoint;
                 volumeEnvelope = volumeEnvelope.ConvertToType(prev.volumeEnvelope.lineType);
@@ -146,7 +146,7 @@ namespace DalvaVel
                 pitchEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.pitchEnvelope.points.Count; i2++)
                 {
-                    pitchEnvelope.points.Add(new Point(prev.pitchEnvelope.points[i2].X / 1, prev.pitchEnvelope.points[i2].Y / 1));
+                    pitchEnvelope.points.Add(new Point(prev.pitchEnvelope.points[i2].X, prev.pitchEnvelope.points[i2].Y));
                 }
                 pitchEnvelope.selectedPoint = prev.pitchEnvelope.selectedPoint;
                 pitchEnvelope = pitchEnvelope.ConvertToType(prev.pitchEnvelope.lineType);
@@ -159,7 +159,7 @@ namespace DalvaVel
                 freqAmpModEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.freqAmpModEnvelope.points.Count; i2++)
                 {
-                    freqAmpModEnvelope.points.Add(new Point(prev.freqAmpModEnvelope.points[i2].X / 1, prev.freqAmpModEnvelope.points[i2].Y / 1));
+                    freqAmpModEnvelope.points.Add(new Point(prev.freqAmpModEnvelope.points[i2].X, prev.freqAmpModEnvelope.points[i2].Y));
                 }
                 freqAmpModEnvelope.selectedPoint = prev.freqAmpModEnvelope.selectedPoint;
                 freqAmpModEnvelope = freqAmpModEnvelope.ConvertToType(prev.freqAmpModEnvelope.lineType);
@@ -171,7 +171,7 @@ namespace DalvaVel
                 freqFreqModEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.freqFreqModEnvelope.points.Count; i2++)
                 {
-                    freqFreqModEnvelope.points.Add(new Point(prev.freqFreqModEnvelope.points[i2].X / 1, prev.freqFreqModEnvelope.points[i2].Y / 1));
+                    freqFreqModEnvelope.points.Add(new Point(prev.freqFreqModEnvelope.points[i2].X, prev.freqFreqModEnvelope.points[i2].Y));
                 }
                 freqFreqModEnvelope.selectedPoint = prev.freqFreqModEnvelope.selectedPoint;
                 freqFreqModEnvelope = freqFreqModEnvelope.ConvertToType(prev.freqFreqModEnvelope.lineType);
@@ -183,7 +183,7 @@ namespace DalvaVel
                 volumeAmpModEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.volumeAmpModEnvelope.points.Count; i2++)
                 {
-                    volumeAmpModEnvelope.points.Add(new Point(prev.volumeAmpModEnvelope.points[i2].X / 1, prev.volumeAmpModEnvelope.points[i2].Y / 1));
+                    volumeAmpModEnvelope.points.Add(new Point(prev.volumeAmpModEnvelope.points[i2].X, prev.volumeAmpModEnvelope.points[i2].Y));
                 }
                 volumeAmpModEnvelope.selectedPoint = prev.volumeAmpModEnvelope.selectedPoint;
                 volumeAmpModEnvelope = volumeAmpModEnvelope.ConvertToType(prev.volumeAmpModEnvelope.lineType);
@@ -195,7 +195,7 @@ namespace DalvaVel
                 volumeFreqModEnvelope.points.Clear();
                 for (int i2 = 0; i2 < prev.volumeFreqModEnvelope.points.Count; i2++)
                 {
-                    volumeFreqModEnvelope.points.Add(new Point(prev.volumeFreqModEnvelope.points[i2].X / 1, prev.volumeFreqModEnvelope.points[i2].Y / 1));
+                    volumeFreqModEnvelope.points.Add(new Point(prev.volumeFreqModEnvelope.points[i2].X, prev.volumeFreqModEnvelope.points[i2].Y));
                 }
                 volumeFreqModEnvelope.selectedPoint = prev.volumeFreqModEnvelope.selectedPoint;
                 volumeFreqModEnvelope = volumeFreqModEnvelope.ConvertToType(prev.volumeFreqModEnvelope.lineType);

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing.Imaging;
-using System.Media;
-using System.Resources;
 
 namespace DalvaVel
 {

@@ -409,7 +409,7 @@ namespace DalvaVel {
 		public override double getValueAtXWave(float percent, int soundLength, float frequency)
 		{
 			// Example: frequency 2 gives 2 * 2500 * 5 = 25000.
-			double AmplifierSideMinusf = frequency * 2500 * 5;
+			double extraScale = frequency * 2500 * 5;
 			while (true)
 			{
 				if (
@@ -423,7 +423,7 @@ namespace DalvaVel {
 						beziersF[previousLineIndex].iValue = 0;
 					}
 					previousLineIndex = lineIndex;
-					return (-beziersF[lineIndex].GetYAtX(percent, (float)AmplifierSideMinusf) * 0.002) + 1;
+					return (-beziersF[lineIndex].GetYAtX(percent, (float)extraScale) * 0.002) + 1;
 				}
 				// Wraps around the segments, so a percent outside every segment's X range loops
 				// forever; callers must keep percent within 0..1.

@@ -1,6 +1,4 @@
-using System.IO.Ports;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace DalvaVel {
 	public partial class Form1 : Form {

@@ -4,8 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Drawing.Drawing2D;
 
 namespace DalvaVel {
 	public partial class Form1 : Form {
@@ -25,13 +23,11 @@ namespace DalvaVel {
 		/// BytesToEnvelopePoint.
 		/// </summary>
 		public static byte[] GetEnvelopePointsArray(Point p) {
-			var l = new[] {
+			return new[] {
 				Convert.ToByte(((p.X<<2) / 256) % 256),
 				Convert.ToByte((((p.X<<2) % 256) | ((p.Y>>8) % 256)) % 256),
 				Convert.ToByte((p.Y) % 256)
 			};
-
-			return l;
 		}
 		
 
@@ -316,7 +312,7 @@ namespace DalvaVel {
 
 						// Read the shit
 						for (int i = 0; i < 11; i++) {
-							char charcode = Convert.ToChar(br.ReadByte());
+							br.ReadByte();
 						}
 						byte settings1 = br.ReadByte();
 						if (v102andLater) {
@@ -581,7 +577,7 @@ namespace DalvaVel {
 					if (fileversion == "085") {
 						// Read the shit
 						for (int i = 0; i < 8; i++) {
-							char charcode = Convert.ToChar(br.ReadByte());
+							br.ReadByte();
 						}
 						for (int i = 0; i < chan.Count; i++) {
 							chan[i] = new Channel();

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing;
-using System.Threading;
 using System.Collections.Generic;
-
-using Timer = System.Windows.Forms.Timer;
 
 namespace DalvaVel
 {
@@ -134,11 +131,11 @@ namespace DalvaVel
 		
 		void CtrlSUpdate() {
 			saveToolStripMenuItem.ShortcutKeyDisplayString = "";
-			saveAsToolStripMenuItem7.ShortcutKeyDisplayString = "";
+			saveAsToolStripMenuItem.ShortcutKeyDisplayString = "";
 			saveExportToolStripMenuItem.ShortcutKeyDisplayString = "";
 			// Any other setting falls back to showing the shortcut on plain Save.
 			if(ctrlS == "save as") {
-				saveAsToolStripMenuItem7.ShortcutKeyDisplayString = "Ctrl+S";
+				saveAsToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+S";
 			} else if(ctrlS == "save and export") {
 				saveExportToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+S";
 			} else {
@@ -351,7 +348,7 @@ namespace DalvaVel
 				for(int i = 0; i < linjer.Count; i++) {
 					// Maps a level of -128..127 to a y of 216 down to about 0. Level 0 gives 108
 					// and -128 gives 216, so higher levels are drawn nearer the top.
-					linjer[i] = new Point(linjer[i].X, (int)Convert.ToInt16(((108d-((linjer[i].Y+128)/256d)*108d))*2));
+					linjer[i] = new Point(linjer[i].X, Convert.ToInt16(((108d-((linjer[i].Y+128)/256d)*108d))*2));
 					
 				}
 			} else {
@@ -364,7 +361,7 @@ namespace DalvaVel
 				}
 				
 				for(int i = 0; i < linjer.Count; i++) {
-					linjer[i] = new Point(linjer[i].X, (int)Convert.ToInt16(((108d-((linjer[i].Y+128)/256d)*108d))*2));
+					linjer[i] = new Point(linjer[i].X, Convert.ToInt16(((108d-((linjer[i].Y+128)/256d)*108d))*2));
 					
 				}
 			}

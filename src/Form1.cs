@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Linq;
-using System.Media;
 using System.Windows.Forms;
 
 namespace DalvaVel
@@ -379,12 +377,12 @@ namespace DalvaVel
 			Save();
 		}
 
-		private void saveAsToolStripMenuItem7_Click(object sender, EventArgs e)
+		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SaveAs();
 		}
 
-		private void exportToolStripMenuItem7_Click(object sender, EventArgs e)
+		private void exportToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SaveFileDialog savefiledialog = new SaveFileDialog();
 			savefiledialog.Filter = "WAVE file (*.wav)|*.wav|All files (*.*)|*.*";

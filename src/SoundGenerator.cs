@@ -1,4 +1,3 @@
-using DalvaVel.Properties;
 using System;
 
 namespace DalvaVel
@@ -194,14 +193,14 @@ namespace DalvaVel
                     {
                         // Sub-samples averaged per output sample: 20 for type 2, 40 for type 3,
                         // and 6 for type 1 or any other positive type.
-                        byte interpolationClay = 6;
+                        byte interpolationSamples = 6;
                         if (interpolationType == 2)
                         {
-                            interpolationClay = 20;
+                            interpolationSamples = 20;
                         }
                         if (interpolationType == 3)
                         {
-                            interpolationClay = 40;
+                            interpolationSamples = 40;
                         }
                         double average = 0;
                         byte clipper = 0;
@@ -209,7 +208,7 @@ namespace DalvaVel
                         {
                             // The first sample has no previous phase, so the first half of the
                             // window is skipped.
-                            clipper += (byte)(interpolationClay / 2);
+                            clipper += (byte)(interpolationSamples / 2);
                         }
                         
                         double frequency = mfreqvalue * 0.01;
@@ -217,19 +216,19 @@ namespace DalvaVel
                         
                         double prevFactor = previous * 0.001;
                         double factor = 0;
-                        for (int sam = clipper; sam < interpolationClay / 2; sam++)
+                        for (int sam = clipper; sam < interpolationSamples / 2; sam++)
                         {
                             prevFactor = previous * 0.001;
                             // With 6 sub-samples and step d from the previous phase p, this visits
                             // p+0.5d, p+0.667d and p+0.833d.
-                            factor = previousPitchValue + ((lastPitchValue - previousPitchValue) / 2) + (((lastPitchValue - previousPitchValue) / (interpolationClay / 2)) * (sam / 2f));
+                            factor = previousPitchValue + ((lastPitchValue - previousPitchValue) / 2) + (((lastPitchValue - previousPitchValue) / (interpolationSamples / 2)) * (sam / 2f));
                             average += waveform_c.Wave(((factor / hzmulti)), frequency, amp, moffset, prevFactor, ((lastPitchValueWavefactor / hzmulti)), this);
                            
                         }
                         // Set only here, so the loop above still passes the previous sample's
                         // sub-step as dif.
-                        lastPitchValueWavefactor = lastPitchValuei / interpolationClay;
-                        for (int sam = 0; sam < interpolationClay / 2; sam++)
+                        lastPitchValueWavefactor = lastPitchValuei / interpolationSamples;
+                        for (int sam = 0; sam < interpolationSamples / 2; sam++)
                         {
                             prevFactor = previous * 0.001;
                             // Continues from the current phase in sixths of the next step (with 6
@@ -240,7 +239,7 @@ namespace DalvaVel
                         }
                         // Divides by the number of Wave calls made: 6 normally, 3 on the first
                         // sample when 6 sub-samples are used.
-                        average = average / (interpolationClay - clipper);
+                        average = average / (interpolationSamples - clipper);
                         
                         data[j + prepend] = Convert.ToInt32(average * 1000);
                     }

@@ -38,7 +38,7 @@ namespace DalvaVel.Tests
                 Ui.Get<CheckBox>(Ui.Get<System.Collections.Generic.List<EffectsPanel>>(f, "EffectsList")[0], "chkCh2").Checked = true;
 
                 string path = Ui.TempFile(".lch");
-                Ui.WithDialogs(() => Ui.Click(f, "saveAsToolStripMenuItem7"), path);
+                Ui.WithDialogs(() => Ui.Click(f, "saveAsToolStripMenuItem"), path);
                 Assert.Equal(Path.GetFileName(path) + " - DalvaVel", f.Text);
                 byte[] saved = File.ReadAllBytes(path);
                 Assert.Equal("DalvaVel104", System.Text.Encoding.ASCII.GetString(saved, 0, 11));

@@ -53,7 +53,7 @@ namespace DalvaVel.Tests
                 Ui.Get<ConvenientTrackbar>(f, "ctrMVol").Value = 100;
 
                 string path = Ui.TempFile(".wav");
-                Ui.WithDialogs(() => Ui.Click(f, "exportToolStripMenuItem7"), path);
+                Ui.WithDialogs(() => Ui.Click(f, "exportToolStripMenuItem"), path);
                 Ui.Wait(f);
                 Wav mix = new Wav(File.ReadAllBytes(path));
                 Assert.Equal(new[] { 22050, 8, 1, 1000 + 22050 }, new[] { mix.Rate, mix.Bits, mix.BlockSize, mix.DataLength });
