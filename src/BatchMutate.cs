@@ -75,7 +75,7 @@ namespace DalvaVel
                     {
                         // Index used in file names runs from First to Last; "000" pads to three
                         // digits, matching the 999 maximum.
-                        int firstIndex = System.Convert.ToInt32(numFirst.Value) + i;
+                        int fileIndex = System.Convert.ToInt32(numFirst.Value) + i;
                         // Re-read each pass so a confirmed close request stops the batch before
                         // the next mutation.
                         if (inProgress)
@@ -85,7 +85,7 @@ namespace DalvaVel
                             theParent.Mutate(false, theParent.mutateForm.DontDriftChecked);
                             if (chkSaveLch.Checked)
                             {
-                                string lchName = sfdExport.FileName + "_" + firstIndex.ToString(padding) + ".lch";
+                                string lchName = sfdExport.FileName + "_" + fileIndex.ToString(padding) + ".lch";
                                 bool doSave = true;
                                 if (System.IO.File.Exists(lchName))
                                 {
@@ -105,7 +105,7 @@ namespace DalvaVel
                             }
                             if (chkExportWav.Checked)
                             {
-                                string wavName = sfdExport.FileName + "_" + firstIndex.ToString(padding) + ".wav";
+                                string wavName = sfdExport.FileName + "_" + fileIndex.ToString(padding) + ".wav";
                                 bool doSave = true;
                                 if (System.IO.File.Exists(wavName))
                                 {

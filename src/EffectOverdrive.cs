@@ -80,15 +80,15 @@ namespace DalvaVel
             }
             else
             {
-                long ric = 0;
+                long amplified = 0;
                 for (int i = 0; i < soundData.Length; i++)
                 {
-                    ric = (long)(soundData[i] * valueFactorHard + 0.5f);
-                    if (ric > yMax)
-                        ric = yMax;
-                    if (ric < yMin)
-                        ric = yMin;
-                    soundData[i] = (int)ric;
+                    amplified = (long)(soundData[i] * valueFactorHard + 0.5f);
+                    if (amplified > yMax)
+                        amplified = yMax;
+                    if (amplified < yMin)
+                        amplified = yMin;
+                    soundData[i] = (int)amplified;
                 }
             }
             return soundData;
